@@ -27,18 +27,21 @@ namespace UnityEngine {
 			return new Rect(from.x, from.y, to.x - from.x, to.y - from.y);
 		}
 
-		// Records the control and tells whether the pointer is over it.
-		private static bool Draw (string kind, Rect rect, string text, string tip = null) {
-			Rect screen = Place(rect);
-			drawn.Add(string.Format(CultureInfo.InvariantCulture, "{0} {1:0.##},{2:0.##} {3:0.##}x{4:0.##} {5}", kind, screen.x, screen.y, screen.width, screen.height, text));
-			bool under = pointerX >= screen.x && pointerX < screen.x + screen.width && pointerY >= screen.y && pointerY < screen.y + screen.height;
-			if (under && !string.IsNullOrEmpty(tip))
-				tooltip = tip;
-			return under;
+		private static bool Under (Rect screen) {
+			return pointerX >= screen.x && pointerX < screen.x + screen.width && pointerY >= screen.y && pointerY < screen.y + screen.height;
 		}
 
-		private static bool Take (bool under) {
-			if (!under || !click)
+		// Records the control and gives its screen rectangle.
+		private static Rect Draw (string kind, Rect rect, string text, string tip = null) {
+			Rect screen = Place(rect);
+			drawn.Add(string.Format(CultureInfo.InvariantCulture, "{0} {1:0.##},{2:0.##} {3:0.##}x{4:0.##} {5}", kind, screen.x, screen.y, screen.width, screen.height, text));
+			if (Under(screen) && !string.IsNullOrEmpty(tip))
+				tooltip = tip;
+			return screen;
+		}
+
+		private static bool Take (Rect screen) {
+			if (!click || !Under(screen))
 				return false;
 			click = false;
 			return true;
@@ -82,9 +85,9 @@ namespace UnityEngine {
 
 		// A click sets the value at the pointer's x.
 		public static float HorizontalSlider (Rect position, float value, float leftValue, float rightValue) {
-			if (!Take(Draw("Slider", position, value.ToString(CultureInfo.InvariantCulture))))
+			Rect screen = Draw("Slider", position, value.ToString(CultureInfo.InvariantCulture));
+			if (!Take(screen))
 				return value;
-			Rect screen = Place(position);
 			return leftValue + (pointerX - screen.x) / screen.width * (rightValue - leftValue);
 		}
 
