@@ -10,7 +10,7 @@ using Xunit;
 // Each test drives the scripts through the example host with the README's commands, from a run
 // with nothing stored and no key held.
 public abstract class Run {
-	private Host host = new Host(940, 540);
+	protected Host host = new Host(940, 540);
 	private StringWriter output = new StringWriter();
 
 	protected Run () {

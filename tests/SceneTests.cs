@@ -5,7 +5,7 @@ public class SceneTests : Run {
 	[Fact]
 	public void LanguageButtonsStoreTheChoiceAndLoadReklam () {
 		Do("scene DilSecimi");
-		foreach ((string point, int language) in new[] { ("470 295", 1), ("335 235", 0), ("335 295", 1), ("470 235", 0) }) {
+		foreach ((string point, int language) in new[] { ("380 295", 1), ("335 235", 0), ("335 295", 1), ("380 235", 0) }) {
 			Assert.Contains("LoadLevel Reklam", Do("click " + point));
 			Assert.Equal(language, PlayerPrefs.GetInt("DilSecimi"));
 		}
@@ -45,9 +45,11 @@ public class SceneTests : Run {
 		Assert.False(Screen.lockCursor);
 		Assert.StartsWith("Play\n", shown);
 		Assert.Contains("Voice of zombies", shown);
-		Assert.Contains("LoadLevel 2", Do("click 470 385"));
-		Assert.Contains("utm_medium=example&", Do("click 470 445"));
-		Assert.Contains("utm_medium=othersite&", Do("page http://www.othersite.com/", "click 470 85"));
+		Assert.Contains("LoadLevel 2", Do("click 380 385"));
+		Assert.Contains("utm_medium=example&", Do("click 380 445"));
+		Assert.Contains("utm_medium=othersite&", Do("page http://www.othersite.com/", "click 380 30"));
+		PlayerPrefs.SetInt("DilSecimi", 0);
+		Assert.Contains("Button 370,360 200x50 Ana Menü", Do("scene Bitis", "frame 1", "show"));
 	}
 
 	[Fact]
