@@ -100,14 +100,12 @@ namespace UnityEngine {
 
 	public static class Application {
 		public static string absoluteURL = string.Empty;
-		public static string openedURL;
 		public static int loadedLevel = -1;
 		public static string loadedLevelName;
 		// Streaming progress by level, set by the host; a level not listed has fully streamed.
 		public static Dictionary<int, float> streamProgress = new Dictionary<int, float>();
 
 		public static void OpenURL (string url) {
-			openedURL = url;
 			Console.WriteLine("OpenURL " + url);
 		}
 

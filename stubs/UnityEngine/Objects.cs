@@ -63,10 +63,7 @@ namespace UnityEngine {
 	}
 
 	public class AudioSource : Behaviour {
-		public bool isPlaying;
-
 		public void Play () {
-			isPlaying = true;
 			Console.WriteLine("Play");
 		}
 
