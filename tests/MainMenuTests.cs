@@ -130,7 +130,7 @@ public class MainMenuTests : Run {
 
 	[Fact]
 	public void AClickOnNoButtonChangesNothing () {
-		Do("scene MainMenu", "move 150 150");
+		Do("scene MainMenu");
 		string before = Do("frame 1", "show");
 		Assert.Equal(before, Do("click 150 150", "show"));
 	}

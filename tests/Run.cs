@@ -8,7 +8,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Each test drives the scripts through the example host with the README's commands, from a run
-// with nothing stored and no key held.
+// with nothing stored, no key held and the pointer at 0,0, over no control.
 public abstract class Run {
 	protected Host host = new Host(940, 540);
 	private StringWriter output = new StringWriter();
@@ -18,6 +18,7 @@ public abstract class Run {
 		PlayerPrefs.DeleteAll();
 		Application.streamProgress.Clear();
 		host.Run("keys");
+		host.Run("move 0 0");
 	}
 
 	// Runs the commands and returns what they printed.
