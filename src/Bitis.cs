@@ -52,7 +52,7 @@ public class Bitis : MonoBehaviour {
 			parts = uri.Host.Split('.');
 			System.Array.Reverse(parts);
 			for (int i = 0; i < parts.Length; ++i) {
-				pageURL = parts[1];
+				pageURL = parts.Length > 1 ? parts[1] : string.Empty;
 			}
 			Application.OpenURL("http://www.renlaria.com/?utm_source=logo&utm_medium=" + pageURL + "&utm_campaign=3dzombicehennemi3");
 		}
@@ -69,7 +69,7 @@ public class Bitis : MonoBehaviour {
 			parts = uri.Host.Split('.');
 			System.Array.Reverse(parts);
 			for (int i = 0; i < parts.Length; ++i) {
-				pageURL = parts[1];
+				pageURL = parts.Length > 1 ? parts[1] : string.Empty;
 			}
 			Application.OpenURL("http://www.renlaria.com/?utm_source=logo&utm_medium=" + pageURL + "&utm_campaign=3dzombicehennemi3");
 		}	

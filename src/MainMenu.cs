@@ -198,7 +198,7 @@ public class MainMenu : MonoBehaviour {
 				DiliGuncelle();
 			}
 			
-		if(Input.GetKey (KeyCode.T))
+		if(Input.GetKeyDown (KeyCode.T))
 			Screen.fullScreen = !Screen.fullScreen;
 		
 		if(anaMenu) {
@@ -240,7 +240,7 @@ public class MainMenu : MonoBehaviour {
 			parts = uri.Host.Split('.');
 			System.Array.Reverse(parts);
 			for (int i = 0; i < parts.Length; ++i) {
-				pageURL = parts[1];
+				pageURL = parts.Length > 1 ? parts[1] : string.Empty;
 			}
 			Application.OpenURL("http://www.renlaria.com/?utm_source=logo&utm_medium=" + pageURL + "&utm_campaign=3dzombicehennemi3");
 		}
@@ -267,7 +267,7 @@ public class MainMenu : MonoBehaviour {
 			parts = uri.Host.Split('.');
 			System.Array.Reverse(parts);
 			for (int i = 0; i < parts.Length; ++i) {
-				pageURL = parts[1];
+				pageURL = parts.Length > 1 ? parts[1] : string.Empty;
 			}
 			Application.OpenURL("http://www.renlaria.com/?utm_source=logo&utm_medium=" + pageURL + "&utm_campaign=3dzombicehennemi3");
 		}		
@@ -439,7 +439,7 @@ public class MainMenu : MonoBehaviour {
 			parts = uri.Host.Split('.');
 			System.Array.Reverse(parts);
 			for (int i = 0; i < parts.Length; ++i) {
-				pageURL = parts[1];
+				pageURL = parts.Length > 1 ? parts[1] : string.Empty;
 			}
 			Application.OpenURL("http://www.renlaria.com/?utm_source=logo&utm_medium=" + pageURL + "&utm_campaign=3dzombicehennemi3");
 		}

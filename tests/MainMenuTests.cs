@@ -147,7 +147,7 @@ public class MainMenuTests : Run {
 	[Fact]
 	public void TTogglesFullScreen () {
 		bool before = Screen.fullScreen;
-		Do("scene MainMenu", "keys T");
+		Do("scene MainMenu", "keys T", "frame 1");
 		Assert.NotEqual(before, Screen.fullScreen);
 		Do("keys", "keys T");
 		Assert.Equal(before, Screen.fullScreen);
