@@ -44,7 +44,7 @@ public class Bitis : MonoBehaviour {
 
 		GUI.skin = RPGMenuSkin;
 		// Layout uses a virtual 940x540 canvas scaled to the real screen. For example, 1880x1080
-		// gives a scale of 2 on both axes, so the aspect ratio is not preserved.
+		// gives a scale of 2 on both axes; each axis scales on its own, so other shapes stretch it.
 		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (Screen.width / 940.0f, Screen.height / 540.0f, 1));
 		
 		if(GUI.Button(new Rect(365,5,210,160),string.Empty, firmaStyle)) {
